@@ -37,6 +37,26 @@ namespace Bralerio.AppServices.MediatorBridge.VMGold.MF
                 oCustRegistration = null;
             }
         }
+
+        DataRow IDEMasterBridge.GetMasterRow()
+        {
+            throw new NotSupportedException();
+        }
+
+        bool IDEMasterBridge.SaveMaster(DataRow masterRow)
+        {
+            throw new NotSupportedException();
+        }
+
+        bool IDEMasterBridge.DeleteMaster(object primaryKey)
+        {
+            throw new NotSupportedException();
+        }
+
+        DataTable IDEMasterBridge.GetMasterKeyData(string sortColumn)
+        {
+            throw new NotSupportedException();
+        }
         #endregion
     }
 }

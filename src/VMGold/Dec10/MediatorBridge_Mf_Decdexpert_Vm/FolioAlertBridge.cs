@@ -4,7 +4,6 @@ using Bralerio.Shared;
 using Bralerio.Shared.DataAccess;
 using Bralerio.AppServices.IBridge.VMGold;
 using Bralerio.AppServices.BusinessLogic.VMGold.MF;
-using Bralerio.Shared.CommonLibrary;
 using Exception = Bralerio.AppServices.Exception.Exception;
 namespace Bralerio.AppServices.MediatorBridge.VMGold.MF
 {

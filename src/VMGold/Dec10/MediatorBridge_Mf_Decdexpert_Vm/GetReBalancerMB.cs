@@ -2,7 +2,6 @@ using System;
 using Bralerio.AppServices.IBridge.VMGold;
 using Bralerio.Shared.DataAccess;
 using Bralerio.AppServices.BusinessLogic.VMGold.MF;
-using Bralerio.Shared.CommonLibrary;
 using Exception = Bralerio.AppServices.Exception.Exception;
 namespace Bralerio.AppServices.MediatorBridge.VMGold.MF
 {
@@ -40,6 +39,25 @@ namespace Bralerio.AppServices.MediatorBridge.VMGold.MF
             }
         }
 
+        System.Data.DataRow IDEMasterBridge.GetMasterRow()
+        {
+            throw new NotSupportedException();
+        }
+
+        bool IDEMasterBridge.SaveMaster(System.Data.DataRow masterRow)
+        {
+            throw new NotSupportedException();
+        }
+
+        bool IDEMasterBridge.DeleteMaster(object primaryKey)
+        {
+            throw new NotSupportedException();
+        }
+
+        System.Data.DataTable IDEMasterBridge.GetMasterKeyData(string sortColumn)
+        {
+            throw new NotSupportedException();
+        }
         #endregion
     }
 }
