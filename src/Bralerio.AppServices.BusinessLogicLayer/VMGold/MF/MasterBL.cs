@@ -94,7 +94,7 @@ namespace Bralerio.AppServices.BusinessLogic.VMGold.MF
         /// </summary>
         public DataTable GetMasterKeyData(string sortColumn)
         {
-            string orderByColumn = string.IsNullOrEmpty(sortColumn) ? keyColumn : GetColumnName(sortColumn);
+            string orderByColumn = string.IsNullOrEmpty(sortColumn) ? keyColumn : GetColumnName(GetEmptyTable(), sortColumn);
             return dataLibrary.ExecuteDataTable("SELECT * FROM " + tableName + " ORDER BY " + orderByColumn, null);
         }
 
@@ -104,14 +104,16 @@ namespace Bralerio.AppServices.BusinessLogic.VMGold.MF
         public DataSet GetLookUpViewData(DBParameters parameters)
         {
             DataSet oLookUpData = new DataSet();
+            DataTable oEmptyTable = null;
             List<string> oConditions = new List<string>();
             string commandText = "SELECT * FROM " + tableName;
 
             if (parameters != null)
             {
+                oEmptyTable = GetEmptyTable();
                 foreach (string parameterName in parameters.Keys)
                 {
-                    oConditions.Add(GetColumnName(parameterName) + " = @" + parameterName);
+                    oConditions.Add(GetColumnName(oEmptyTable, parameterName) + " = @" + parameterName);
                 }
             }
             if (oConditions.Count > 0)
@@ -136,9 +138,8 @@ namespace Bralerio.AppServices.BusinessLogic.VMGold.MF
             return oParameters;
         }
 
-        private string GetColumnName(string columnName)
+        private string GetColumnName(DataTable oTable, string columnName)
         {
-            DataTable oTable = GetEmptyTable();
             if (!oTable.Columns.Contains(columnName))
             {
                 throw new ArgumentException("No column " + columnName + " in table " + tableName);
