@@ -61,13 +61,13 @@ namespace Bralerio.AppServices.MediatorBridge.VMGold.MF
                 oBonus = null;
             }
         }
-        public bool DeleteMaster(object bounsID)
+        public bool DeleteMaster(object bonusID)
         {
             BonusBL oBonus = null;
             try
             {
                 oBonus = new BonusBL(this.dataLibrary);
-                return oBonus.DeleteMaster(bounsID);
+                return oBonus.DeleteMaster(bonusID);
             }
             catch
             {

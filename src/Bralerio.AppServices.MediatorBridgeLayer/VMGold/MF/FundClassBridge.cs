@@ -44,22 +44,22 @@ namespace Bralerio.AppServices.MediatorBridge.VMGold.MF
         {
             FundClassBL oFundClass = null;
             DataTable oTempTable = null;
-            DataRow folioAlertRow = null;
+            DataRow fundClassRow = null;
             try
             {
-                if (folioAlertRow == null)
+                if (fundClassRow == null)
                 {
                     oFundClass = new FundClassBL(this.dataLibrary);
-                    folioAlertRow = oFundClass.GetMasterRow(null);
+                    fundClassRow = oFundClass.GetMasterRow(null);
                 }
                 else
                 {
-                    oTempTable = folioAlertRow.Table;
-                    folioAlertRow = oTempTable.NewRow();
+                    oTempTable = fundClassRow.Table;
+                    fundClassRow = oTempTable.NewRow();
 
                 }
 
-                return folioAlertRow;
+                return fundClassRow;
 
             }
             catch

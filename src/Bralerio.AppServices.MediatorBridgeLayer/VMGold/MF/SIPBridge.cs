@@ -53,20 +53,20 @@ namespace Bralerio.AppServices.MediatorBridge.VMGold.MF
         {
             SIPBL objBL = null;
             DataTable table = null;
-            DataRow sipTable = null;
+            DataRow sipRow = null;
             try
             {
-                if (sipTable == null)
+                if (sipRow == null)
                 {
                     objBL = new SIPBL(dataLibrary);
-                    sipTable= objBL.GetMasterRow(null);
+                    sipRow= objBL.GetMasterRow(null);
                 }
                 else
                 {
-                    table = (DataTable)sipTable.Table;
-                    sipTable = table.NewRow();
+                    table = (DataTable)sipRow.Table;
+                    sipRow = table.NewRow();
                 }
-                return sipTable;
+                return sipRow;
             }
 
             catch { throw; }

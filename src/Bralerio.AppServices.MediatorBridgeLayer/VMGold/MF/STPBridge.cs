@@ -53,20 +53,20 @@ namespace Bralerio.AppServices.MediatorBridge.VMGold.MF
         {
             STPBL objBL = null;
             DataTable table = null;
-            DataRow stpTable = null;
+            DataRow stpRow = null;
             try
             {
-                if (stpTable == null)
+                if (stpRow == null)
                 {
                     objBL = new STPBL(dataLibrary);
-                    stpTable = objBL.GetMasterRow(null);
+                    stpRow = objBL.GetMasterRow(null);
                 }
                 else
                 {
-                    table = (DataTable)stpTable.Table;
-                    stpTable = table.NewRow();
+                    table = (DataTable)stpRow.Table;
+                    stpRow = table.NewRow();
                 }
-                return stpTable;
+                return stpRow;
             }
             catch { throw; }
             finally { objBL = null; table = null; }
@@ -97,13 +97,13 @@ namespace Bralerio.AppServices.MediatorBridge.VMGold.MF
 
         }
 
-        public bool SaveMaster(DataRow swpRow)
+        public bool SaveMaster(DataRow stpRow)
         {
             STPBL objBL = null;
             try
             {   
                 objBL = new STPBL(dataLibrary);
-                return objBL.SaveMaster(swpRow);               
+                return objBL.SaveMaster(stpRow);               
             }
             catch { throw; }
             finally { objBL = null; }

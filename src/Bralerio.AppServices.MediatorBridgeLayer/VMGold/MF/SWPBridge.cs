@@ -53,20 +53,20 @@ namespace Bralerio.AppServices.MediatorBridge.VMGold.MF
         {
             SWPBL objBL = null;
             DataTable table = null;
-            DataRow sipTable = null;
+            DataRow swpRow = null;
             try
             {
-                if (sipTable == null)
+                if (swpRow == null)
                 {
                     objBL = new SWPBL(dataLibrary);
-                    sipTable = objBL.GetMasterRow(null);
+                    swpRow = objBL.GetMasterRow(null);
                 }
                 else
                 {
-                    table = (DataTable)sipTable.Table;
-                    sipTable = table.NewRow();
+                    table = (DataTable)swpRow.Table;
+                    swpRow = table.NewRow();
                 }
-                return sipTable;
+                return swpRow;
             }
 
             catch { throw; }
