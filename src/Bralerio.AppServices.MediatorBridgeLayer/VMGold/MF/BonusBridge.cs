@@ -42,13 +42,11 @@ namespace Bralerio.AppServices.MediatorBridge.VMGold.MF
         public DataRow GetMasterRow()
         {
             BonusBL oBonus = null;
-            DataRow drBonus = null;
             try
             {
 
                     oBonus = new BonusBL(this.dataLibrary);
-                    drBonus = oBonus.GetMasterRow(null);
-                    return drBonus;
+                    return oBonus.GetMasterRow(null);
 
 
             }

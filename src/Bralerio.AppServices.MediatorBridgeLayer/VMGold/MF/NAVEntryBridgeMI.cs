@@ -90,7 +90,7 @@ namespace Bralerio.AppServices.MediatorBridge.VMGold.MF
                 }
                 else
                 {
-                    NAVEntryTable = (DataTable)NAVEntryExtendedRow.Table;
+                    NAVEntryTable = NAVEntryExtendedRow.Table;
                     NAVEntryExtendedRow = NAVEntryTable.NewRow();
                 }
                 return NAVEntryExtendedRow;

@@ -90,7 +90,7 @@ namespace Bralerio.AppServices.MediatorBridge.VMGold.MF
                 }
                 else
                 {
-                    riderTable = (DataTable)riderExtendedRow.Table;
+                    riderTable = riderExtendedRow.Table;
                     riderExtendedRow = riderTable.NewRow();
                 }
                 return riderExtendedRow;

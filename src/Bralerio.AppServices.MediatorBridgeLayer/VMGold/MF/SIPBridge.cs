@@ -63,7 +63,7 @@ namespace Bralerio.AppServices.MediatorBridge.VMGold.MF
                 }
                 else
                 {
-                    table = (DataTable)sipRow.Table;
+                    table = sipRow.Table;
                     sipRow = table.NewRow();
                 }
                 return sipRow;

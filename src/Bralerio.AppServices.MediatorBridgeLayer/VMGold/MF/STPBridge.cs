@@ -63,7 +63,7 @@ namespace Bralerio.AppServices.MediatorBridge.VMGold.MF
                 }
                 else
                 {
-                    table = (DataTable)stpRow.Table;
+                    table = stpRow.Table;
                     stpRow = table.NewRow();
                 }
                 return stpRow;

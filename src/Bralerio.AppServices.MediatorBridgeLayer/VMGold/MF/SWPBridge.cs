@@ -63,7 +63,7 @@ namespace Bralerio.AppServices.MediatorBridge.VMGold.MF
                 }
                 else
                 {
-                    table = (DataTable)swpRow.Table;
+                    table = swpRow.Table;
                     swpRow = table.NewRow();
                 }
                 return swpRow;

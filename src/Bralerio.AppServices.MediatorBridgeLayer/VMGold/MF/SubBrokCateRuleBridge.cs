@@ -60,7 +60,7 @@ namespace Bralerio.AppServices.MediatorBridge.VMGold.MF
                 }
                 else
                 {
-                    table = (DataTable)subBrokCateRuleRow.Table;
+                    table = subBrokCateRuleRow.Table;
                     subBrokCateRuleRow = table.NewRow();
                 }
                 return subBrokCateRuleRow;

@@ -47,7 +47,7 @@ namespace Bralerio.AppServices.MediatorBridge.VMGold.MF
                 }
                 else
                 {
-                    ulipFundTable = (DataTable)ulipFundExtendedRow.Table;
+                    ulipFundTable = ulipFundExtendedRow.Table;
                     ulipFundExtendedRow = ulipFundTable.NewRow();
                 }
                 return ulipFundExtendedRow;
